@@ -1,0 +1,22 @@
+using Conciliacion;
+using Conciliacion.Properties;
+using System;
+using System.Windows.Forms;
+
+namespace Conciliacion
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // Must run before the first window is created, or Windows Forms throws.
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FrmMenu());
+        }
+    }
+}

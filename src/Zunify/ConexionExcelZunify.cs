@@ -1,0 +1,9 @@
+namespace Conciliacion.Zunify
+{
+    /// <summary>
+    /// Declares no members, so it holds no state or behavior.
+    /// </summary>
+    public class ConexionExcelZunify
+    {
+    }
+}
