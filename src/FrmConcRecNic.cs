@@ -1,4 +1,3 @@
-using LinqToExcel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -84,6 +83,9 @@ namespace Conciliacion
 
         private void btnCArch_Click(object sender, EventArgs e)
         {
+            if (oFDArch.ShowDialog() == DialogResult.OK)
+                ruta = oFDArch.FileName;
+            CargarArchivo();
         }
 
         private void CargarArchivo()
@@ -387,7 +389,6 @@ namespace Conciliacion
             // 
             // btnCArch
             // 
-            btnCArch.Enabled = false;
             btnCArch.Image = Conciliacion.Properties.Resources.ok1;
             btnCArch.ImageAlign = ContentAlignment.MiddleLeft;
             btnCArch.Location = new Point(517, 253);

@@ -1,4 +1,3 @@
-using LinqToExcel;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -65,6 +64,7 @@ namespace Conciliacion
             cnn.ConnectionString = vConexion;
             adpSelect = new OracleDataAdapter();
             adpSelect.SelectCommand = new OracleCommand();
+            adpSelect.SelectCommand.Connection = cnn;
 
             List<CargoTransaccionId> cargosTransaccionesAnuladas = GetListOfTransactionsOutOffTransactionId();
             List<string> list = GetApiInfoZunify();
@@ -300,10 +300,8 @@ namespace Conciliacion
                     "where   fecha between :desde and :hasta";
 
                 OracleDataAdapter adapter = new OracleDataAdapter(sqlComm, cnn);
-                // Both bounds are cut to midnight and BETWEEN is inclusive, so a fecha with a time
-                // after 00:00 on the Hasta day falls outside the range.
                 adapter.SelectCommand.Parameters.AddWithValue("desde", dTPDia.Value.Date);
-                adapter.SelectCommand.Parameters.AddWithValue("hasta", dTPHst.Value.Date);
+                adapter.SelectCommand.Parameters.AddWithValue("hasta", dTPHst.Value.Date.AddDays(1).AddSeconds(-1));
 
                 DataSet ds = new DataSet();
 

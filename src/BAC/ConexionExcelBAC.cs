@@ -1,9 +1,16 @@
+using System;
+using System.Collections.Generic;
+
 namespace Conciliacion.BAC
 {
     /// <summary>
-    /// Declares no members, so it holds no state or behavior.
+    /// Reads the bank's report sheet into one EntidadBac per row.
     /// </summary>
     public class ConexionExcelBAC
     {
+        public List<EntidadBac> mRetornarDatosExcel(String pArchivo, String pHoja)
+        {
+            return ConexionExcel.mRetornarDatosExcel<EntidadBac>(pArchivo, pHoja);
+        }
     }
 }

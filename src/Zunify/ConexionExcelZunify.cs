@@ -1,9 +1,16 @@
+using System;
+using System.Collections.Generic;
+
 namespace Conciliacion.Zunify
 {
     /// <summary>
-    /// Declares no members, so it holds no state or behavior.
+    /// Reads the Zunify report sheet into one EntidadZunify per row.
     /// </summary>
     public class ConexionExcelZunify
     {
+        public List<EntidadZunify> mRetornarDatosExcel(String pArchivo, String pHoja)
+        {
+            return ConexionExcel.mRetornarDatosExcel<EntidadZunify>(pArchivo, pHoja);
+        }
     }
 }
