@@ -10,8 +10,7 @@ namespace System.Data.OracleClient
 {
     public enum OracleType
     {
-        DateTime,
-        VarChar
+        DateTime
     }
 
     public sealed class OracleConnection : IDbConnection
@@ -61,10 +60,9 @@ namespace System.Data.OracleClient
         public void Dispose() { Npgsql.Dispose(); }
         public void ChangeDatabase(string databaseName) { Npgsql.ChangeDatabase(databaseName); }
         public OracleTransaction BeginTransaction() { return new OracleTransaction(this); }
-        public OracleCommand CreateCommand() { return new OracleCommand(null, this); }
         IDbTransaction IDbConnection.BeginTransaction() { return BeginTransaction(); }
         IDbTransaction IDbConnection.BeginTransaction(IsolationLevel il) { return BeginTransaction(); }
-        IDbCommand IDbConnection.CreateCommand() { return CreateCommand(); }
+        IDbCommand IDbConnection.CreateCommand() { return new OracleCommand(null, this); }
     }
 
     public sealed class OracleTransaction : IDbTransaction
@@ -138,9 +136,10 @@ namespace System.Data.OracleClient
             this.npgsql = npgsql;
         }
 
+        /// <summary>OracleType.DateTime, the one type the program names, binds as timestamp.</summary>
         public NpgsqlParameter Add(string parameterName, OracleType oracleType)
         {
-            return npgsql.Add(parameterName, oracleType == OracleType.DateTime ? NpgsqlDbType.Timestamp : NpgsqlDbType.Varchar);
+            return npgsql.Add(parameterName, NpgsqlDbType.Timestamp);
         }
 
         public NpgsqlParameter AddWithValue(string parameterName, object value)

@@ -14,8 +14,12 @@ namespace Conciliacion.Tests
         }
 
         [Fact]
-        public void RecargasNicaraguaLoadsTheNamedSheet()
+        public void RecargasNicaragua()
         {
+            Db.Pago("04", new DateTime(2026, 3, 11, 10, 0, 0), "501");
+            Db.Pago("04", new DateTime(2026, 3, 11, 11, 0, 0), "503");
+            Db.Pago("04", new DateTime(2026, 3, 12, 11, 0, 0), "502");
+            Db.Scalar("INSERT INTO wms_hablamas_req VALUES ('501', 5, 'HM-1'), ('502', 7, 'HM-2'), ('503', 9, 'HM-3')");
             using (FrmConcRecNic f = Ui.Show(new FrmConcRecNic()))
             {
                 Assert.Equal(new[] { "Digite el nombre de la hoja del archivo de excel" }, Ui.Load(f, Ui.Libro));
@@ -24,6 +28,16 @@ namespace Conciliacion.Tests
                 Ui.Get<TextBox>(f, "txtNombHoja").Text = "Recargas";
                 Assert.Equal(new[] { "Datos cargados" }, Ui.Load(f, Ui.Libro));
                 Assert.Equal(new[] { "001|10/03/2026|88887777|5|HM-1|000501", "001|11/03/2026|88886666|7|HM-2|000502" }, Ui.Rows(f, "dGVProv"));
+
+                Ui.Range(f, new DateTime(2026, 3, 10), new DateTime(2026, 3, 11));
+                Assert.Empty(Ui.Click(f, "btnTransReg"));
+                var filas = Ui.Rows(f, "dGVTrasReg");
+                Assert.Equal(2, filas.Count);
+                Assert.StartsWith("001|11/03/2026|88880000|", filas[0]);
+                Assert.EndsWith("|HM-1|501", filas[0]);
+
+                Ui.Click(f, "btnDiferencias");
+                Assert.Equal(new[] { "000502|Interno", "503|Archivo" }, Ui.Rows(f, "dGVFaltante"));
             }
         }
 

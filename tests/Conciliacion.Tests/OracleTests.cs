@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Xunit;
 
 namespace Conciliacion.Tests
@@ -12,34 +13,26 @@ namespace Conciliacion.Tests
         }
 
         [Fact]
-        public void PridesNamesOperatorAndCoversTheWholeHastaDay()
+        public void PridesNamesOperatorCoversTheWholeHastaDayAndReconciles()
         {
-            Db.Pago("01", new DateTime(2026, 3, 12, 23, 0, 0), "P-1");
-            Db.Pago("01", new DateTime(2026, 3, 13, 0, 0, 0), "P-2");
-            Db.Pago("01", new DateTime(2026, 3, 12), "P-3", "01", "01");
+            Db.Pago("01", new DateTime(2026, 3, 12, 23, 0, 0), "1001");
+            Db.Pago("01", new DateTime(2026, 3, 12, 10, 0, 0), "3003", "02");
+            Db.Pago("01", new DateTime(2026, 3, 13, 0, 0, 0), "4004");
+            Db.Pago("01", new DateTime(2026, 3, 12), "5005", "01", "01");
+            string csv = Path.GetTempFileName();
+            File.WriteAllLines(csv, new[] { "12/03/2026;0001001;10;05;88880000;0;OK;1;ICE;1;1", "12/03/2026;0002002;10;05;88880000;0;OK;1;ICE;1;1", "" });
             using (FrmConcPrides f = Ui.Show(new FrmConcPrides()))
             {
                 Ui.Range(f, new DateTime(2026, 3, 12), new DateTime(2026, 3, 12, 8, 0, 0));
                 Assert.Empty(Ui.Click(f, "btnTransReg"));
-                string fila = Assert.Single(Ui.Rows(f, "dGVTrasReg"));
-                Assert.StartsWith("TIENDA001|01|ICE|PRIDES|", fila);
-                Assert.EndsWith("|P-1", fila);
-            }
-        }
-
-        [Fact]
-        public void RecargasNicaraguaJoinsHablaMas()
-        {
-            Db.Pago("04", new DateTime(2026, 3, 11, 10, 0, 0), "501");
-            Db.Pago("04", new DateTime(2026, 3, 11, 11, 0, 0), "502");
-            Db.Scalar("INSERT INTO wms_hablamas_req VALUES ($1, 5, $2)", "501", "HM-1");
-            using (FrmConcRecNic f = Ui.Show(new FrmConcRecNic()))
-            {
-                Ui.Range(f, new DateTime(2026, 3, 10), new DateTime(2026, 3, 11));
-                Assert.Empty(Ui.Click(f, "btnTransReg"));
-                string fila = Assert.Single(Ui.Rows(f, "dGVTrasReg"));
-                Assert.StartsWith("001|11/03/2026|88880000|", fila);
-                Assert.EndsWith("|HM-1|501", fila);
+                var filas = Ui.Rows(f, "dGVTrasReg");
+                Assert.Equal(2, filas.Count);
+                Assert.StartsWith("TIENDA001|01|FULL MOVIL|PRIDES|", filas[0]);
+                Assert.StartsWith("TIENDA001|01|ICE|PRIDES|", filas[1]);
+                Assert.Empty(Ui.Load(f, csv));
+                Assert.Equal(2, Ui.Rows(f, "dGVProv").Count);
+                Ui.Click(f, "btnDiferencias");
+                Assert.Equal(new[] { "0002002|Interno", "3003|Archivo" }, Ui.Rows(f, "dGVFaltante"));
             }
         }
 
