@@ -494,6 +494,7 @@ namespace Conciliacion
                 Stream dataStream = httpResponse.GetResponseStream();
                 StreamReader sReader = new StreamReader(dataStream);
                 string responseFromServer = sReader.ReadToEnd();
+                sReader.Close();
                 var jsonObj = JsonConvert.DeserializeObject<Dictionary<string, dynamic>>(responseFromServer);
                 bool Valid = jsonObj["success"];
                 dynamic data = null;

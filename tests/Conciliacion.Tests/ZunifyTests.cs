@@ -13,12 +13,13 @@ namespace Conciliacion.Tests
             Db.Clean();
         }
 
-        /// <summary>Opens FrmZunify with two charges lacking an id; returns the script it writes.</summary>
+        /// <summary>Opens FrmZunify with three charges lacking an id; returns the script it writes.</summary>
         static string[] OpenWithApi(string autorizacion)
         {
             Db.Cargo("C-1001", null, new DateTime(2026, 3, 11));
             Db.Cargo("C-1002", null, new DateTime(2026, 3, 11));
-            using (ZunifyApi api = new ZunifyApi("Bearer k", "C-1001 TX-1"))
+            Db.Cargo("C-1003", null, new DateTime(2026, 3, 11));
+            using (ZunifyApi api = new ZunifyApi("Bearer k", "C-1001 TX-1", "C-1003 TX-3"))
             {
                 Db.Scalar("INSERT INTO cg_parameters VALUES ('ZWHA', $1)", autorizacion);
                 Db.Scalar("INSERT INTO cg_parameters VALUES ('ZWHD', $1)", api.Url);
@@ -33,7 +34,8 @@ namespace Conciliacion.Tests
         {
             Assert.Equal(new[] {
                 "UPDATE TIENDA001.zun_zunify_transaction SET C_TRANSACTIONID = 'TX-1' WHERE C_CARGO = 'C-1001'",
-                "UPDATE TIENDA001.zun_zunify_transaction SET C_TRANSACTIONID = '' WHERE C_CARGO = 'C-1002'" }, OpenWithApi("Bearer k"));
+                "UPDATE TIENDA001.zun_zunify_transaction SET C_TRANSACTIONID = '' WHERE C_CARGO = 'C-1002'",
+                "UPDATE TIENDA001.zun_zunify_transaction SET C_TRANSACTIONID = 'TX-3' WHERE C_CARGO = 'C-1003'" }, OpenWithApi("Bearer k"));
         }
 
         [Fact]
