@@ -9,7 +9,7 @@ ZUNIFY_PORT=${ZUNIFY_PORT:-8089}
 ZUNIFY_AUTH=${ZUNIFY_AUTH:-Bearer demo}
 python3 stubs/zunify-api/server.py "$ZUNIFY_PORT" "$ZUNIFY_AUTH" "${ZUNIFY_CHARGES:-stubs/zunify-api/cargos.txt}" &
 trap 'kill $!' EXIT
-# FrmZunify takes the first value as the Authorization and the second as the base URL.
+# FrmZunify sends ZWHA's value as the Authorization and takes ZWHD's as the base URL.
 pg -U brateto_consolidado -d consolidado -v auth="$ZUNIFY_AUTH" -v url="http://127.0.0.1:$ZUNIFY_PORT" <<'SQL'
 DELETE FROM brateto_consolidado.cg_parameters WHERE parameter IN ('ZWHA', 'ZWHD');
 INSERT INTO brateto_consolidado.cg_parameters VALUES ('ZWHA', :'auth');

@@ -10,7 +10,7 @@ namespace Conciliacion
 {
     public partial class FrmConcPrides : Form
     {
-        string conexion = "User=BRATETO_CONSOLIDADO;Password=<password>;Data Source=CONSOLIDADO;";
+        string conexion = System.Configuration.ConfigurationManager.ConnectionStrings["CONSOLIDADO"].ConnectionString;
         private DataGridViewTextBoxColumn Falta;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
         private DataGridViewTextBoxColumn IDPrides;

@@ -37,7 +37,7 @@ namespace Conciliacion
         private OpenFileDialog oFDArch;
 
         private string ruta = "";
-        private string conexion = "User=BRATETO_CONSOLIDADO;Password=YOUR_PASSWORD;Data Source=CONSOLIDADO;";
+        private string conexion = System.Configuration.ConfigurationManager.ConnectionStrings["CONSOLIDADO"].ConnectionString;
 
         private IContainer components = null;
 
@@ -106,10 +106,20 @@ namespace Conciliacion
                 string hoja = txtNombHoja.Text.Replace("[", "").Replace("]", "");
                 OleDbDataAdapter da = new OleDbDataAdapter("SELECT * FROM [" + hoja + "$]", con);
                 DataSet ds = new DataSet();
-                da.Fill(ds);
-
-                con.Close();
-                con.Dispose();
+                try
+                {
+                    da.Fill(ds);
+                }
+                catch (Exception err)
+                {
+                    MessageBox.Show("Error: " + err.Message);
+                    return;
+                }
+                finally
+                {
+                    con.Close();
+                    con.Dispose();
+                }
 
                 // An empty sheet leaves the previously loaded data in the grid.
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -148,9 +158,9 @@ namespace Conciliacion
                             // Leading zeros are stripped only from the file value, so "000123" in
                             // the sheet matches 123 from the database.
                             string val = row.Cells[5].Value.ToString().TrimStart('0');
-                            MessageBox.Show(val + "_Pos5");
+                            System.Diagnostics.Debug.WriteLine(val + "_Pos5");
                             string val2 = rowHablaMas.Cells[5].Value.ToString();
-                            MessageBox.Show(val2 + "_Pos4");
+                            System.Diagnostics.Debug.WriteLine(val2 + "_Pos4");
                             if (val == val2)
                             {
                                 encontrado = true;

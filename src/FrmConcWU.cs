@@ -40,7 +40,16 @@ namespace Conciliacion
                 MessageBox.Show("Digite el nombre de la hoja del archivo de excel");
             else
             {
-                DataTable hoja = ConexionExcel.mLeerHoja(ruta, txtNombHoja.Text.Replace("[", "").Replace("]", ""));
+                DataTable hoja;
+                try
+                {
+                    hoja = ConexionExcel.mLeerHoja(ruta, txtNombHoja.Text.Replace("[", "").Replace("]", ""));
+                }
+                catch (Exception err)
+                {
+                    MessageBox.Show("Error: " + err.Message);
+                    return;
+                }
                 if (hoja.Rows.Count > 0)
                 {
                     dGVProv.DataSource = hoja;

@@ -13,7 +13,7 @@ namespace Conciliacion
     /// </summary>
     public class FrmConciliacion : Form
     {
-        private string conexion = "User=BRATETO_CONSOLIDADO;Password=<password>;Data Source=CONSOLIDADO;";
+        private string conexion = System.Configuration.ConfigurationManager.ConnectionStrings["CONSOLIDADO"].ConnectionString;
         private readonly string tipoServicio;
         /// <summary>What Diferencias writes for a file row missing from the database.</summary>
         protected string faltaInterno = "Interno";

@@ -16,7 +16,7 @@ namespace Conciliacion
 {
     public class FrmZunify : Form 
     {
-        private string vConexion = "User=BRATETO_CONSOLIDADO;Password=<password>;Data Source=CONSOLIDADO;";
+        private string vConexion = System.Configuration.ConfigurationManager.ConnectionStrings["CONSOLIDADO"].ConnectionString;
         OracleCommand cmd;
         OracleCommand cmdPaging;
         public OracleConnection cnn;
@@ -69,12 +69,12 @@ namespace Conciliacion
             List<CargoTransaccionId> cargosTransaccionesAnuladas = GetListOfTransactionsOutOffTransactionId();
             List<string> list = GetApiInfoZunify();
 
-            if (cargosTransaccionesAnuladas.Count > 0 && list.Count > 0)
+            if (cargosTransaccionesAnuladas.Count > 0 && list.Count > 1)
             {
                 foreach (var item in cargosTransaccionesAnuladas)
                 {
-                    // The first VALUE row is sent as the Authorization header and the second as
-                    // the base URL, so the query must return at least two rows and in that order.
+                    // The rows come ordered by PARAMETER: ZWHA is sent as the Authorization header
+                    // and ZWHD is the base URL.
                     ZunifyRespuesta response = GetCodesZunifyAPI(list[1], list[0], item.Cargo);
                     if (response.success)
                     {
@@ -92,7 +92,7 @@ namespace Conciliacion
             {
                 MessageBox.Show("No se encontraron transacciones sin id de transaccion para procesar");
             }
-            else if (list.Count == 0 || list == null)
+            else if (list.Count < 2 || list == null)
             {
                 MessageBox.Show("No se encontraron los datos del api para obtener los id de transaccion");
             }
@@ -189,7 +189,8 @@ namespace Conciliacion
         // Rollback the transaction
         public void Rollback()
         {
-            if (--transactionLevel == 0 && activeTrans != null)
+            // A BeginTransaction that failed before raising the level leaves nothing to lower.
+            if (transactionLevel > 0 && --transactionLevel == 0 && activeTrans != null)
             {
                 OracleConnection cnn = activeTrans.Connection;
                 activeTrans.Rollback();
@@ -453,7 +454,7 @@ namespace Conciliacion
                 OracleConnection cnn = new OracleConnection(vConexion);
                 string sqlComm = string.Empty;
 
-                sqlComm = "select VALUE from BRATETO_CONSOLIDADO.CG_PARAMETERS where PARAMETER = 'ZWHD' OR PARAMETER = 'ZWHA'";
+                sqlComm = "select VALUE from BRATETO_CONSOLIDADO.CG_PARAMETERS where PARAMETER = 'ZWHD' OR PARAMETER = 'ZWHA' ORDER BY PARAMETER";
 
                 OracleDataAdapter adapter = new OracleDataAdapter(sqlComm, cnn);
 

@@ -24,6 +24,8 @@ namespace Conciliacion.Tests
             {
                 Assert.Equal(new[] { "Digite el nombre de la hoja del archivo de excel" }, Ui.Load(f, Ui.Libro));
                 Assert.Empty(Ui.Rows(f, "dGVProv"));
+                Ui.Get<TextBox>(f, "txtNombHoja").Text = "NoExiste";
+                Assert.StartsWith("Error: ", Assert.Single(Ui.Load(f, Ui.Libro)));
 
                 Ui.Get<TextBox>(f, "txtNombHoja").Text = "Recargas";
                 Assert.Equal(new[] { "Datos cargados" }, Ui.Load(f, Ui.Libro));
@@ -36,7 +38,7 @@ namespace Conciliacion.Tests
                 Assert.StartsWith("001|11/03/2026|88880000|", filas[0]);
                 Assert.EndsWith("|HM-1|501", filas[0]);
 
-                Ui.Click(f, "btnDiferencias");
+                Assert.Empty(Ui.Click(f, "btnDiferencias"));
                 Assert.Equal(new[] { "000502|Interno", "503|Archivo" }, Ui.Rows(f, "dGVFaltante"));
             }
         }

@@ -44,11 +44,17 @@ namespace Conciliacion.Tests
             Ui.Modal(() => f = new FrmZunify());
             using (f)
             {
+                // A connection that fails to open leaves the nesting level as it was.
+                string cadena = f.cnn.ConnectionString;
+                f.cnn.ConnectionString = "User=NADIE;Data Source=CONSOLIDADO;";
+                Assert.ThrowsAny<Exception>(() => f.ExecuteNonQuery("UPDATE tienda001.zun_zunify_transaction SET c_estado = 'X'"));
+                f.cnn.ConnectionString = cadena;
                 Assert.ThrowsAny<Exception>(() => f.ExecuteNonQuery("UPDATE tienda001.zun_zunify_transaction SET c_estado = 'X'; INSERT INTO no_existe VALUES (1)"));
                 Assert.Equal("PAGADO", Db.Scalar("SELECT c_estado FROM tienda001.zun_zunify_transaction"));
                 // The failed transaction is gone: the next statement runs and commits.
                 Assert.Equal(1, f.ExecuteNonQuery("UPDATE tienda001.zun_zunify_transaction SET c_estado = 'ANULADO' WHERE c_cargo = 'C-1'"));
                 Assert.Equal("ANULADO", Db.Scalar("SELECT c_estado FROM tienda001.zun_zunify_transaction"));
+                Assert.Equal(System.Data.ConnectionState.Closed, f.cnn.State);
             }
         }
     }

@@ -43,6 +43,8 @@ namespace Conciliacion.Tests
             Db.Pago("03", new DateTime(2026, 3, 12), "3333333333");
             using (FrmConcWU f = Ui.Show(new FrmConcWU()))
             {
+                Ui.Get<System.Windows.Forms.TextBox>(f, "txtNombHoja").Text = "NoExiste";
+                Assert.StartsWith("Error: ", Assert.Single(Ui.Load(f, Ui.Libro)));
                 Ui.Get<System.Windows.Forms.TextBox>(f, "txtNombHoja").Text = "WU";
                 Assert.Equal(new[] { "Datos cargados" }, Ui.Load(f, Ui.Libro));
                 Assert.Equal(new[] { "1111111111|10/03/2026|100", "2222222222|11/03/2026|200" }, Ui.Rows(f, "dGVProv"));

@@ -21,8 +21,8 @@ namespace Conciliacion.Tests
             Db.Cargo("C-1003", null, new DateTime(2026, 3, 11));
             using (ZunifyApi api = new ZunifyApi("Bearer k", "C-1001 TX-1", "C-1003 TX-3"))
             {
-                Db.Scalar("INSERT INTO cg_parameters VALUES ('ZWHA', $1)", autorizacion);
                 Db.Scalar("INSERT INTO cg_parameters VALUES ('ZWHD', $1)", api.Url);
+                Db.Scalar("INSERT INTO cg_parameters VALUES ('ZWHA', $1)", autorizacion);
                 File.Delete(Script);
                 Assert.Empty(Ui.Modal(() => new FrmZunify().Dispose()));
             }
