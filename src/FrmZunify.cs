@@ -17,8 +17,6 @@ namespace Conciliacion
     public class FrmZunify : Form 
     {
         private string vConexion = System.Configuration.ConfigurationManager.ConnectionStrings["CONSOLIDADO"].ConnectionString;
-        OracleCommand cmd;
-        OracleCommand cmdPaging;
         public OracleConnection cnn;
         public OracleDataAdapter adpSelect;
         public OracleDataAdapter adpPagingSelect;
@@ -254,21 +252,18 @@ namespace Conciliacion
         {
             try
             {
-                List<EntidadZunify> list = new List<EntidadZunify>();
                 DateTime vFecha;
                 string vFechaStr = "";
-                string btxperd = "";
 
                 double vSalida = 0;
                 // Rows are kept only when Fecha, Moneda and Numero_transaccion are non-empty and
                 // Moneda parses as a double; the parsed value is discarded.
-                list = vConExcel.mRetornarDatosExcel(pArchivo, pHoja).Where(x => !x.Fecha.Equals("") && !x.Moneda.Equals("") && !x.Numero_transaccion.Equals("") &&
+                List<EntidadZunify> list = vConExcel.mRetornarDatosExcel(pArchivo, pHoja).Where(x => !x.Fecha.Equals("") && !x.Moneda.Equals("") && !x.Numero_transaccion.Equals("") &&
                              double.TryParse(x.Moneda, out vSalida)).ToList();
 
                 int total = list.Count();
                 for (int i = 0; i < total; ++i)
                 {
-                    string strFecha = list.ElementAt(i).Fecha;
                     // Parsing uses the current culture; a date that fails aborts the rest of the
                     // load, while rows already added stay in the grid.
                     vFecha = DateTime.Parse(list.ElementAt(i).Fecha);
@@ -291,13 +286,10 @@ namespace Conciliacion
             {
                 btnTransReg.Text = "Espere";
                 btnTransReg.Enabled = false;
-                string query = string.Empty;
                 dGVTrasReg.DataSource = null;
                 dGVTrasReg.Refresh();
                 OracleConnection cnn = new OracleConnection(vConexion);
-                string sqlComm = string.Empty;
-
-                sqlComm = "select * from BRATETO_CONSOLIDADO.WMS_V_ZUNIFY_AUX_CONT " +
+                string sqlComm = "select * from BRATETO_CONSOLIDADO.WMS_V_ZUNIFY_AUX_CONT " +
                     "where   fecha between :desde and :hasta";
 
                 OracleDataAdapter adapter = new OracleDataAdapter(sqlComm, cnn);
@@ -334,13 +326,7 @@ namespace Conciliacion
         private void mDiferencias()
         {
             Boolean existe = false;
-            String sBusc = "";
-            string vVence;
-            String[] vDatos = new String[4];
-            DateTime vFecha;
-            string vFechaStr = "";
             dGVFaltante.Rows.Clear();
-            string fecha;
 
             foreach (DataGridViewRow row2 in dGVProv.Rows)
             {
@@ -406,15 +392,12 @@ namespace Conciliacion
             CargoTransaccionId cargoTransaccionId = new CargoTransaccionId();
             try
             {
-                string query = string.Empty;
                 dGVTrasReg.DataSource = null;
                 dGVTrasReg.Refresh();
                 OracleConnection cnn = new OracleConnection(vConexion);
-                string sqlComm = string.Empty;
-
                 // Only charges still lacking a transaction id are picked up; esquema becomes the
                 // schema prefix of the generated UPDATE.
-                sqlComm = "select CARGO,esquema from BRATETO_CONSOLIDADO.WMS_V_ZUNIFY_AUX_CONT " +
+                string sqlComm = "select CARGO,esquema from BRATETO_CONSOLIDADO.WMS_V_ZUNIFY_AUX_CONT " +
                     "where TRANSACCION IS NULL";
 
                 OracleDataAdapter adapter = new OracleDataAdapter(sqlComm, cnn);
@@ -448,13 +431,10 @@ namespace Conciliacion
             List<string> megaList = new List<string>();
             try
             {
-                string query = string.Empty;
                 dGVTrasReg.DataSource = null;
                 dGVTrasReg.Refresh();
                 OracleConnection cnn = new OracleConnection(vConexion);
-                string sqlComm = string.Empty;
-
-                sqlComm = "select VALUE from BRATETO_CONSOLIDADO.CG_PARAMETERS where PARAMETER = 'ZWHD' OR PARAMETER = 'ZWHA' ORDER BY PARAMETER";
+                string sqlComm = "select VALUE from BRATETO_CONSOLIDADO.CG_PARAMETERS where PARAMETER = 'ZWHD' OR PARAMETER = 'ZWHA' ORDER BY PARAMETER";
 
                 OracleDataAdapter adapter = new OracleDataAdapter(sqlComm, cnn);
 
