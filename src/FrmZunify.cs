@@ -2,14 +2,12 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using System.Data.OracleClient;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using Conciliacion;
 using Conciliacion.Zunify;
 
 namespace Conciliacion
@@ -22,7 +20,7 @@ namespace Conciliacion
         public OracleDataAdapter adpPagingSelect;
         private OracleTransaction activeTrans;
         private int transactionLevel = 0;
-        Conciliacion.Zunify.ConexionExcelZunify vConExcel = new Conciliacion.Zunify.ConexionExcelZunify();
+        ConexionExcelZunify vConExcel = new ConexionExcelZunify();
 
 
         #region FormularioDiseno
@@ -79,8 +77,7 @@ namespace Conciliacion
                         // A successful reply without a transactionId key throws here. Charges
                         // whose lookup fails keep a null id and are still written to the script
                         // with an empty value.
-                        string idTransaccion = response.data["transactionId"];
-                        item.TransaccionId = idTransaccion;
+                        item.TransaccionId = response.data["transactionId"];
                     }
                 }
 
@@ -202,21 +199,18 @@ namespace Conciliacion
 
         private void UpdateIDsTransacctionIntoBrateto(List<CargoTransaccionId> cargoTransaccionIds)
         {
-            OracleConnection cnn = new OracleConnection(vConexion);
             try
             {
-                string updateStatement = string.Empty;
                 StringBuilder text = new StringBuilder();
 
                 foreach (var item in cargoTransaccionIds)
                 {
                     // One UPDATE per line with no terminator. Single quotes are doubled for the
                     // SQL literal, e.g. a charge O'B becomes 'O''B'.
-                    updateStatement = "UPDATE " + item.Esquema + ".zun_zunify_transaction " +
+                    string updateStatement = "UPDATE " + item.Esquema + ".zun_zunify_transaction " +
                 "SET C_TRANSACTIONID = '" + (item.TransaccionId ?? "").Replace("'", "''") + "' WHERE C_CARGO = '" + (item.Cargo ?? "").Replace("'", "''") + "'" +
                 System.Environment.NewLine;
                     text.Append(updateStatement);
-                    updateStatement = string.Empty;
                 }
 
                 // Overwrites the file on every start; if the folder is missing, the exception is
@@ -276,7 +270,7 @@ namespace Conciliacion
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error, verificar el archivo o el nombre de la hoja" + ex.Message.ToString());
+                MessageBox.Show("Error, verificar el archivo o el nombre de la hoja" + ex.Message);
             }
         }
         #region TransaccionesRegistradas
@@ -389,7 +383,6 @@ namespace Conciliacion
         private List<CargoTransaccionId> GetListOfTransactionsOutOffTransactionId()
         {
             List<CargoTransaccionId> cargoTransaccionIds = new List<CargoTransaccionId>();
-            CargoTransaccionId cargoTransaccionId = new CargoTransaccionId();
             try
             {
                 dGVTrasReg.DataSource = null;
@@ -409,7 +402,7 @@ namespace Conciliacion
                 {
                     // A new instance per row is required; reusing one would fill the list with
                     // references to the same last charge.
-                    cargoTransaccionId = new CargoTransaccionId();
+                    CargoTransaccionId cargoTransaccionId = new CargoTransaccionId();
 
                     cargoTransaccionId.Cargo = item["CARGO"].ToString();
                     cargoTransaccionId.Esquema = item["esquema"].ToString();
@@ -478,19 +471,16 @@ namespace Conciliacion
                 sReader.Close();
                 var jsonObj = JsonConvert.DeserializeObject<Dictionary<string, dynamic>>(responseFromServer);
                 bool Valid = jsonObj["success"];
-                dynamic data = null;
 
                 if (Valid)
                 {
-                    data = jsonObj["data"];
+                    dynamic data = jsonObj["data"];
                     // The data object is round-tripped into a flat string dictionary; a nested
                     // object or array in it makes this throw, and the call then returns the -2
                     // error.
                     Dictionary<string, string> jsonAuths = JsonConvert.DeserializeObject<Dictionary<string, string>>(JsonConvert.SerializeObject(data));
 
-                    var response = new ZunifyRespuesta(Valid, jsonAuths);
-
-                    return response;
+                    return new ZunifyRespuesta(Valid, jsonAuths);
                 }
                 else
                 {
@@ -510,26 +500,21 @@ namespace Conciliacion
                         jsonError["requestId"] = "400";
                     }
 
-                    var response = new ZunifyRespuesta(Valid, jsonError);
-                    return response;
+                    return new ZunifyRespuesta(Valid, jsonError);
 
                 }
             }
             catch (Exception ex)
             {
-                string messageError = ex.Message;
-
                 Dictionary<string, string> jsonError = new Dictionary<string, string>();
 
                 // Code and requestId -2 mark failures raised locally rather than reported by the
                 // API.
                 jsonError.Add("code", "-2");
-                jsonError.Add("message", "No se puede consumir el API. " + messageError);
+                jsonError.Add("message", "No se puede consumir el API. " + ex.Message);
                 jsonError.Add("requestId", "-2");
 
-                var response = new ZunifyRespuesta(false, jsonError);
-
-                return response;
+                return new ZunifyRespuesta(false, jsonError);
             }
         }
 
@@ -891,6 +876,6 @@ namespace Conciliacion
 
         }
         #endregion
+        #endregion
     }
-    #endregion
 }
