@@ -173,8 +173,8 @@ namespace Conciliacion
                     {
                         // "Interno" means the receipt is in the file but not in the database;
                         // "Archivo" below means the reverse.
-                        string[] rowdesbloq = {AE.Cells[1].Value.ToString(),"Interno"};
-                        dGVFaltante.Rows.Add(rowdesbloq);
+                        string[] rowFaltante = {AE.Cells[1].Value.ToString(),"Interno"};
+                        dGVFaltante.Rows.Add(rowFaltante);
                     }
                 }
             }
@@ -204,8 +204,8 @@ namespace Conciliacion
 
                     if (Salir == false)
                     {
-                        string[] rowdesbloq = { EP.Cells[7].Value.ToString(), "Archivo" };
-                       dGVFaltante.Rows.Add(rowdesbloq);
+                        string[] rowFaltante = { EP.Cells[7].Value.ToString(), "Archivo" };
+                       dGVFaltante.Rows.Add(rowFaltante);
                     }
                 }
             }

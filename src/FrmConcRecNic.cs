@@ -63,10 +63,10 @@ namespace Conciliacion
                 // The upper bound is the end of the chosen day, so BETWEEN includes every time on
                 // that day; picking 15/03 gives 15/03 23:59:59.
                 adapter.SelectCommand.Parameters.Add("hasta", OracleType.DateTime).Value = dTPHst.Value.Date.AddDays(1).AddSeconds(-1);
-                DataSet datatable = new DataSet();
-                adapter.Fill(datatable);
+                DataSet ds = new DataSet();
+                adapter.Fill(ds);
 
-                dGVTrasReg.DataSource = datatable.Tables[0];
+                dGVTrasReg.DataSource = ds.Tables[0];
                 dGVTrasReg.Refresh();
             }
             catch (Exception err)

@@ -62,16 +62,16 @@ namespace Conciliacion
             adpSelect.SelectCommand = new OracleCommand();
             adpSelect.SelectCommand.Connection = cnn;
 
-            List<CargoTransaccionId> cargosTransaccionesAnuladas = GetListOfTransactionsOutOffTransactionId();
-            List<string> list = GetApiInfoZunify();
+            List<CargoTransaccionId> cargosSinTransaccion = GetListOfTransactionsWithoutTransactionId();
+            List<string> datosApi = GetApiInfoZunify();
 
-            if (cargosTransaccionesAnuladas.Count > 0 && list.Count > 1)
+            if (cargosSinTransaccion.Count > 0 && datosApi.Count > 1)
             {
-                foreach (var item in cargosTransaccionesAnuladas)
+                foreach (var item in cargosSinTransaccion)
                 {
                     // The rows come ordered by PARAMETER: ZWHA is sent as the Authorization header
                     // and ZWHD is the base URL.
-                    ZunifyRespuesta response = GetCodesZunifyAPI(list[1], list[0], item.Cargo);
+                    ZunifyRespuesta response = GetCodesZunifyAPI(datosApi[1], datosApi[0], item.Cargo);
                     if (response.success)
                     {
                         // A successful reply without a transactionId key throws here. Charges
@@ -81,13 +81,13 @@ namespace Conciliacion
                     }
                 }
 
-                UpdateIDsTransacctionIntoBrateto(cargosTransaccionesAnuladas);
+                UpdateIDsTransacctionIntoBrateto(cargosSinTransaccion);
             }
-            else if (cargosTransaccionesAnuladas.Count == 0 || cargosTransaccionesAnuladas == null)
+            else if (cargosSinTransaccion.Count == 0 || cargosSinTransaccion == null)
             {
                 MessageBox.Show("No se encontraron transacciones sin id de transaccion para procesar");
             }
-            else if (list.Count < 2 || list == null)
+            else if (datosApi.Count < 2 || datosApi == null)
             {
                 MessageBox.Show("No se encontraron los datos del api para obtener los id de transaccion");
             }
@@ -380,7 +380,7 @@ namespace Conciliacion
             }
         }
 
-        private List<CargoTransaccionId> GetListOfTransactionsOutOffTransactionId()
+        private List<CargoTransaccionId> GetListOfTransactionsWithoutTransactionId()
         {
             List<CargoTransaccionId> cargoTransaccionIds = new List<CargoTransaccionId>();
             try
@@ -421,7 +421,7 @@ namespace Conciliacion
 
         private List<string> GetApiInfoZunify()
         {
-            List<string> megaList = new List<string>();
+            List<string> parametros = new List<string>();
             try
             {
                 dGVTrasReg.DataSource = null;
@@ -436,16 +436,16 @@ namespace Conciliacion
                 adapter.Fill(ds);
                 foreach (DataRow item in ds.Tables[0].Rows)
                 {
-                    megaList.Add(item["VALUE"].ToString());
+                    parametros.Add(item["VALUE"].ToString());
 
                 }
 
-                return megaList;
+                return parametros;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Error: " + ex.Message);
-                return megaList;
+                return parametros;
             }
         }
 
