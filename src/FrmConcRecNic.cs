@@ -187,7 +187,7 @@ namespace Conciliacion
                         if (rowProv.Cells[0].Value != null)
                         {
                             string val = rowHablaMas.Cells[5].Value.ToString();
-                            string val2 = rowProv.Cells[5].Value.ToString().TrimStart('0'); ;
+                            string val2 = rowProv.Cells[5].Value.ToString().TrimStart('0');
                             if (val == val2)
                             {
                                 encontrado = true;

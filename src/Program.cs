@@ -1,5 +1,3 @@
-using Conciliacion;
-using Conciliacion.Properties;
 using System;
 using System.Windows.Forms;
 
